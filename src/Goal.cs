@@ -1,0 +1,4 @@
+public class Goal
+{
+    public int Reward;
+}

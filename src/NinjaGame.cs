@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class NinjaGame : MonoBehaviour
+{
+    public int PowerGems;
+
+    public void OnPowerGem()
+    {
+        PowerGems++;
+    }
+}
